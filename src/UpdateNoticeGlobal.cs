@@ -4,6 +4,11 @@ namespace CalriTia
 {
     public partial class UpdateNoticeGlobal : GameComponent
     {
+        public bool sentUpdateLetterGlobal;
+
+        /// <summary>
+        /// New games start unsent.
+        /// </summary>
         public UpdateNoticeGlobal(Game game) => sentUpdateLetterGlobal = false;
 
         public override void ExposeData()
